@@ -169,6 +169,71 @@ namespace ALVOVIK.CYRITIAInstrument
 		public CyritiaVersionStrType VersionStr;
 	}
 	/// <summary>
+	/// Version text of fixed length, zero-padded ASCII. A fixed buffer keeps it a plain value type,
+	/// so it can lie at offset 0 of the overlay record.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public unsafe struct CyritiaVersionStrType
+	{
+		public fixed byte Text[16];
+	}
+	/// <summary>
+	/// Firmware version label of fixed length, zero-padded ASCII.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public unsafe struct CyritiaVersionLabelType
+	{
+		public fixed byte Text[16];
+	}
+	/// <summary>
+	/// The station's status as it keeps it. Byte fields only, so it sits right after ErrorCode in
+	/// the Size = 9 status confirm.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public struct CyritiaStatusType
+	{
+		/// <summary>
+		/// Nonzero after a successful Init; a reset clears it.
+		/// </summary>
+		public System.Byte Initialized;
+	}
+	/// <summary>
+	/// User data bytes for one write or read. ByteCount says how many of them count.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public unsafe struct CyritiaUserDataType
+	{
+		public fixed byte Data[32];
+	}
+	/// <summary>
+	/// Password of fixed length, zero-padded ASCII.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public unsafe struct CyritiaPasswordType
+	{
+		public fixed byte Text[8];
+	}
+	/// <summary>
+	/// The pattern a USER_DEFINED pulse mode plays: Length steps of Pattern, bit 0 first, one bit
+	/// (on or off) per step.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public struct CyritiaPulsePatternDefinitionType
+	{
+		public System.UInt32 Pattern;
+		public System.Byte Length;
+	}
+	/// <summary>
+	/// SCB bus configuration. Byte fields only, so it sits right after ErrorCode in the Size = 9
+	/// configuration confirm.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
+	public struct CyritiaScbBusCfgType
+	{
+		public System.Byte Speed;
+		public System.Byte Mode;
+	}
+	/// <summary>
 	/// Confirmation layout shared by the Set...Cfm records: a primitive, an instance number, then
 	/// an error code, packed with no gaps. Check ErrorCode before trusting that the request took
 	/// effect.

@@ -87,12 +87,11 @@ namespace ALVOVIK.CYRITIAInstrument
         /// <returns></returns>
         public int SetCyritiaDllPath(string path)
         {
-            // The path is concatenated with no separator added, so it must end with one. For
-            // example, "C:\\lib\\" gives "C:\\lib\\CyritiaPcIntf.dll", while "C:\\lib" gives
-            // "C:\\libCyritiaPcIntf.dll". Windows binds later imports of an already loaded module
+            // The folder and the file name are joined as a path, so the folder may be given with or
+            // without a trailing separator. Windows binds later imports of an already loaded module
             // name to that loaded copy, so this call only has an effect if it runs before the
             // first call into the DLL.
-            return Externs.LoadLibrary(path + "CyritiaPcIntf.dll");
+            return Externs.LoadLibrary(System.IO.Path.Combine(path, "CyritiaPcIntf.dll"));
         }
 
         /// <summary>
@@ -131,10 +130,6 @@ namespace ALVOVIK.CYRITIAInstrument
         /// <param name="maxBlockTime">time how long to wait for a primitive to be confirmed. 0 = infinite</param>
         public unsafe byte CyritiaIntf_Init(string PortServerName, uint UartComPort, string instanceName, ushort maxBlockTime)
         {
-            // The instanceName argument is replaced here, so the value passed in never reaches the
-            // native call. For example, UartComPort 3 gives the name "3".
-            instanceName = UartComPort.ToString();
-
             //set properties
             _instanceName = instanceName;
             // These fields are assigned before the native call, so UartComPort and PortServerName

@@ -132,14 +132,14 @@ namespace ALVOVIK.CYRITIAInstrument
         CYRITIA_OUTPUTMASK_SINK_5 = 8192,
         CYRITIA_OUTPUTMASK_SINK_6 = 16384,
         CYRITIA_OUTPUTMASK_SINK_7 =    32768,
-        CYRITIA_OUTPUTMASK_ALL_SOURCE = 15, 
-        CYRITIA_OUTPUTMASK_ALL_SINK = 240, 
+        CYRITIA_OUTPUTMASK_ALL_SOURCE = 0x00FF, 
+        CYRITIA_OUTPUTMASK_ALL_SINK = 0xFF00, 
         /// <summary>
         /// Zero selects no output. A set request with this mask changes nothing that the mask
         /// selects.
         /// </summary>
         CYRITIA_OUTPUTMASK_NONE =     0,
-        CYRITIA_OUTPUTMASK_ALL =  255,
+        CYRITIA_OUTPUTMASK_ALL =  0xFFFF,
     }
 
     /// <summary>
@@ -584,12 +584,9 @@ namespace ALVOVIK.CYRITIAInstrument
     /// Confirms the requested PWM generator settings.
     /// </summary>
     /// <seealso cref="Cyritia_GetPwmGenerator"/>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct CyritiaGetPwmGeneratorCfmType
     {
-        /// <summary>
-        /// This struct has no StructLayout attribute. The C# default is sequential with natural
-        /// alignment, so Frequency is aligned to a 4-byte boundary after Ratio.
-        /// </summary>
         public CyritiaPrimitiveType Primitive; /* of type CyritiaPrimitiveType */
         public byte InstNo;
         public CyritiaErrorType ErrorCode;
@@ -896,6 +893,29 @@ namespace ALVOVIK.CYRITIAInstrument
     }
 
     /// <summary>
+    /// The interface's configuration flags for one instance, as SetConfiguration stores them and
+    /// GetConfiguration returns them.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct CyritiaIntf_CfgType
+    {
+        public UInt32 Flags;
+    }
+
+    /// <summary>
+    /// The interface's debug settings, global to the library.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct CyritiaIntf_DbgCfgType
+    {
+        /// <summary>
+        /// Nonzero: each delivered mail is also logged to its instance's log handler as
+        /// CYRITIAINTF_LOGENTRY_MAILTRACE.
+        /// </summary>
+        public Byte MailTrace;
+    }
+
+    /// <summary>
     /// Defines ALVOVIK log entry codes for the CYRITIA stack.
     /// </summary>
     /// <seealso cref="Cyritia_Intf_DbgMsg_FctType"/>
@@ -946,10 +966,10 @@ namespace ALVOVIK.CYRITIAInstrument
         /// With Pack = 1 these fields follow one another with no padding, in the order stored on
         /// the device.
         /// </summary>
-        private CyritiaDateType ProdDate;
-        private UInt32 MainboardSerial;
-        private UInt16 HwVersion;
-        private UInt16 TestVersion;
+        public CyritiaDateType ProdDate;
+        public UInt32 MainboardSerial;
+        public UInt16 HwVersion;
+        public UInt16 TestVersion;
     }
 
     /// <summary>

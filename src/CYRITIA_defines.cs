@@ -358,6 +358,17 @@ namespace ALVOVIK.CYRITIAInstrument
         public CyritiaErrorType      ErrorCode;
     };
 
+    /// <summary>
+    /// One mail as it arrives: its primitive first, then the rest of the confirm, with room for the
+    /// largest one (ReadUserdata, 37 bytes). Read it as the confirm type that its Primitive names.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public unsafe struct CyritiaMailType
+    {
+        public CyritiaPrimitiveType Primitive;
+        public fixed byte Data[38];
+    };
+
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct CyritiaEnableRfclkOutputCfmType 
     {
@@ -533,7 +544,7 @@ namespace ALVOVIK.CYRITIAInstrument
       CyritiaPrimitiveType Primitive;      
       byte                 InstNo;
       public CyritiaErrorType      ErrorCode;      
-      byte                Enable;
+      public byte                Enable;
     };
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
