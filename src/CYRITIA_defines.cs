@@ -598,6 +598,7 @@ namespace ALVOVIK.CYRITIAInstrument
       CyritiaPrimitiveType Primitive;          
       byte                 InstNo;
       public CyritiaErrorType      ErrorCode;      
+      [MarshalAs(UnmanagedType.U1)]
       public bool          Fixture;
       public UInt32        TypeInfo;
       public CyritiaVersionInfoType  VersionInfo;      

@@ -40,8 +40,17 @@ namespace ALVOVIK.CYRITIAInstrument
         #region Serialization
         protected CyritiaInstrumentException(
            System.Runtime.Serialization.SerializationInfo info,
+           System.Runtime.Serialization.StreamingContext context) : base(info, context)
+        {
+            Error = (CyritiaIntf_ErrorType)info.GetByte("Error");
+        }
+
+        public override void GetObjectData(
+           System.Runtime.Serialization.SerializationInfo info,
            System.Runtime.Serialization.StreamingContext context)
         {
+            base.GetObjectData(info, context);
+            info.AddValue("Error", (byte)Error);
         }
         #endregion
     }

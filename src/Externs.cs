@@ -581,12 +581,14 @@ namespace ALVOVIK.CYRITIAInstrument
             );
         
         /// <summary>
-        /// A later overload with the same name takes SwAvgCount. Calling with the instance number
-        /// alone binds here.
+        /// The native function always takes SwAvgCount. Calling with the instance number alone
+        /// binds here and passes a count of 1 to the overload below.
         /// </summary>
-        [DllImport("CyritiaPcIntf.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern CyritiaGetPsuAvgCurrentCfmType CyritiaGetPsuAvgCurrent_Blocking(byte Instance
-            );
+        public static CyritiaGetPsuAvgCurrentCfmType CyritiaGetPsuAvgCurrent_Blocking(byte Instance
+            )
+        {
+            return CyritiaGetPsuAvgCurrent_Blocking(Instance, 1);
+        }
         
         [DllImport("CyritiaPcIntf.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern CyritiaGetPsuPeakCurrentCfmType CyritiaGetPsuPeakCurrent_Blocking(byte Instance,
@@ -809,8 +811,8 @@ namespace ALVOVIK.CYRITIAInstrument
             );
         
         /// <summary>
-        /// This overload adds SwAvgCount to the parameterless form above. The argument count
-        /// decides which entry point is used.
+        /// This overload adds SwAvgCount to the one-argument form above, which calls it with a
+        /// count of 1.
         /// </summary>
         [DllImport("CyritiaPcIntf.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern CyritiaGetPsuAvgCurrentCfmType CyritiaGetPsuAvgCurrent_Blocking(byte InstNo,

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using ALVOVIK.CYRITIAInstrument;
 using Xunit;
@@ -265,6 +266,27 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(Range, cyritia.CyritiaGetTestCounter_Blocking(CyritiaTestCounterType.CYRITIA_TESTCOUNTER_COUNT, 1).ErrorCode);
             Assert.Equal(Range, open.Mail<CyritiaGetTestCounterCfmType>(CyritiaPrimitiveType.CYRITIA_GET_TEST_COUNTER_CFM,
                 () => cyritia.SendCyritiaGetTestCounter(CyritiaTestCounterType.CYRITIA_TESTCOUNTER_COUNT, 1)).ErrorCode);
+        }
+
+        [Fact]
+        public void FixtureTypeMail_ReadFromTheMailPointer_TakesOneByteForTheFlag()
+        {
+            byte[] mail = new byte[27];
+            mail[4] = 1;
+            BitConverter.GetBytes(0x12345678u).CopyTo(mail, 5);
+            BitConverter.GetBytes((ushort)0x0203).CopyTo(mail, 9);
+            var pinned = GCHandle.Alloc(mail, GCHandleType.Pinned);
+            try
+            {
+                var cfm = Marshal.PtrToStructure<CyritiaGetFixtureTypeCfmType>(pinned.AddrOfPinnedObject());
+                Assert.True(cfm.Fixture);
+                Assert.Equal(0x12345678u, cfm.TypeInfo);
+                Assert.Equal(0x0203, cfm.VersionInfo.VersionNo);
+            }
+            finally
+            {
+                pinned.Free();
+            }
         }
 
         [Fact]
