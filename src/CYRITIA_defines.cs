@@ -25,59 +25,59 @@ namespace ALVOVIK.CYRITIAInstrument
     /// </summary>
     internal static class CYRITIAConstants
     {
-        public const ushort CYRITIA_PRIMITIVE_RANGE_BEGIN               = (ushort)0x5000;
-        public const ushort CYRITIA_PRIMITIVE_RANGE_END                 = (ushort)0xEFFF;
-        public const ushort CYRITIA_CAP_FIRST_PRIMITIVE_VALUE           = (ushort)0x6000;
-        public const ushort CYRITIA_CAP_LAST_PRIMITIVE_VALUE            = (ushort)0x6EFF;
-        public const ushort CYRITIA_PSUMODULE_FIRST_PRIMITIVE_VALUE     = (ushort)0x7000;
-        public const ushort CYRITIA_PSUMODULE_LAST_PRIMITIVE_VALUE      = (ushort)0x71FF;
-        public const ushort FREQCNT_FIRST_PRIMITIVE_VALUE               = (ushort)0x7200;
-        public const ushort FREQCNT_LAST_PRIMITIVE_VALUE                = (ushort)0x72FF;
+        public const ushort CYRITIA_PRIMITIVE_RANGE_BEGIN               = 0x5000;
+        public const ushort CYRITIA_PRIMITIVE_RANGE_END                 = 0xEFFF;
+        public const ushort CYRITIA_CAP_FIRST_PRIMITIVE_VALUE           = 0x6000;
+        public const ushort CYRITIA_CAP_LAST_PRIMITIVE_VALUE            = 0x6EFF;
+        public const ushort CYRITIA_PSUMODULE_FIRST_PRIMITIVE_VALUE     = 0x7000;
+        public const ushort CYRITIA_PSUMODULE_LAST_PRIMITIVE_VALUE      = 0x71FF;
+        public const ushort FREQCNT_FIRST_PRIMITIVE_VALUE               = 0x7200;
+        public const ushort FREQCNT_LAST_PRIMITIVE_VALUE                = 0x72FF;
         /// <summary>
         /// The reset indication takes the first number of the whole range. Ordinary primitives
         /// therefore start one above it, at 0x5001, and run up to 0x57FF.
         /// </summary>
-        public const ushort CYRITIA_RESET_IND                           = (ushort)0x5000;
-        public const ushort CYRITIA_FIRST_PRIMITIVE_VALUE               = (ushort)(CYRITIA_RESET_IND + 1 );
-        public const ushort CYRITIA_LAST_PRIMITIVE_VALUE                = (ushort)0x57FF;
+        public const ushort CYRITIA_RESET_IND                           = 0x5000;
+        public const ushort CYRITIA_FIRST_PRIMITIVE_VALUE               = CYRITIA_RESET_IND + 1;
+        public const ushort CYRITIA_LAST_PRIMITIVE_VALUE                = 0x57FF;
         /// <summary>
         /// Pulse-action indications sit just above CYRITIA_LAST_PRIMITIVE_VALUE (0x5800 onward), so
         /// a check against the 0x5001..0x57FF block does not match them. They are numbered
         /// consecutively: digital outputs 0..15 take 0x5800..0x580F, and the front LEDs follow at
         /// 0x5810.
         /// </summary>
-        public const ushort PULSE_ACTION_DIGOUT_0_ind                   = (ushort)0x5800;
-        public const ushort PULSE_ACTION_DIGOUT_1_ind                   = (ushort)0x5801;
-        public const ushort PULSE_ACTION_DIGOUT_2_ind                   = (ushort)0x5802;
-        public const ushort PULSE_ACTION_DIGOUT_3_ind                   = (ushort)0x5803;
-        public const ushort PULSE_ACTION_DIGOUT_4_ind                   = (ushort)0x5804;
-        public const ushort PULSE_ACTION_DIGOUT_5_ind                   = (ushort)0x5805;
-        public const ushort PULSE_ACTION_DIGOUT_6_ind                   = (ushort)0x5806;
-        public const ushort PULSE_ACTION_DIGOUT_7_ind                   = (ushort)0x5807;
-        public const ushort PULSE_ACTION_DIGOUT_8_ind                   = (ushort)0x5808;
-        public const ushort PULSE_ACTION_DIGOUT_9_ind                   = (ushort)0x5809;
-        public const ushort PULSE_ACTION_DIGOUT_10_ind                  = (ushort)0x580A;
-        public const ushort PULSE_ACTION_DIGOUT_11_ind                  = (ushort)0x580B;
-        public const ushort PULSE_ACTION_DIGOUT_12_ind                  = (ushort)0x580C;
-        public const ushort PULSE_ACTION_DIGOUT_13_ind                  = (ushort)0x580D;
-        public const ushort PULSE_ACTION_DIGOUT_14_ind                  = (ushort)0x580E;
-        public const ushort PULSE_ACTION_DIGOUT_15_ind                  = (ushort)0x580F;
-        public const ushort PULSE_ACTION_FRONT_LED_0_ind                = (ushort)0x5810;
-        public const ushort PULSE_ACTION_FRONT_LED_1_ind                = (ushort)0x5811;
-        public const ushort PULSE_ACTION_FRONT_LED_2_ind                = (ushort)0x5812;
-        public const ushort PULSE_ACTION_FIXTURE_CONTROL_0_ind          = (ushort)0x5813;
-        public const ushort PULSE_ACTION_FIXTURE_CONTROL_1_ind          = (ushort)0x5814;
-        public const ushort PULSE_ACTION_FIXTURE_CONTROL_2_ind          = (ushort)0x5815;
-        public const ushort PULSE_ACTION_FIXTURE_CONTROL_3_ind          = (ushort)0x5816;
-        public const ushort PULSE_ACTION_EXPANSION_CONTROL_0_ind        = (ushort)0x5817;
-        public const ushort PULSE_ACTION_EXPANSION_CONTROL_1_ind        = (ushort)0x5818;
-        public const ushort PULSE_ACTION_EXPANSION_CONTROL_2_ind        = (ushort)0x5819;
-        public const ushort PULSE_ACTION_EXPANSION_CONTROL_3_ind        = (ushort)0x581A;
+        public const ushort PULSE_ACTION_DIGOUT_0_ind                   = 0x5800;
+        public const ushort PULSE_ACTION_DIGOUT_1_ind                   = 0x5801;
+        public const ushort PULSE_ACTION_DIGOUT_2_ind                   = 0x5802;
+        public const ushort PULSE_ACTION_DIGOUT_3_ind                   = 0x5803;
+        public const ushort PULSE_ACTION_DIGOUT_4_ind                   = 0x5804;
+        public const ushort PULSE_ACTION_DIGOUT_5_ind                   = 0x5805;
+        public const ushort PULSE_ACTION_DIGOUT_6_ind                   = 0x5806;
+        public const ushort PULSE_ACTION_DIGOUT_7_ind                   = 0x5807;
+        public const ushort PULSE_ACTION_DIGOUT_8_ind                   = 0x5808;
+        public const ushort PULSE_ACTION_DIGOUT_9_ind                   = 0x5809;
+        public const ushort PULSE_ACTION_DIGOUT_10_ind                  = 0x580A;
+        public const ushort PULSE_ACTION_DIGOUT_11_ind                  = 0x580B;
+        public const ushort PULSE_ACTION_DIGOUT_12_ind                  = 0x580C;
+        public const ushort PULSE_ACTION_DIGOUT_13_ind                  = 0x580D;
+        public const ushort PULSE_ACTION_DIGOUT_14_ind                  = 0x580E;
+        public const ushort PULSE_ACTION_DIGOUT_15_ind                  = 0x580F;
+        public const ushort PULSE_ACTION_FRONT_LED_0_ind                = 0x5810;
+        public const ushort PULSE_ACTION_FRONT_LED_1_ind                = 0x5811;
+        public const ushort PULSE_ACTION_FRONT_LED_2_ind                = 0x5812;
+        public const ushort PULSE_ACTION_FIXTURE_CONTROL_0_ind          = 0x5813;
+        public const ushort PULSE_ACTION_FIXTURE_CONTROL_1_ind          = 0x5814;
+        public const ushort PULSE_ACTION_FIXTURE_CONTROL_2_ind          = 0x5815;
+        public const ushort PULSE_ACTION_FIXTURE_CONTROL_3_ind          = 0x5816;
+        public const ushort PULSE_ACTION_EXPANSION_CONTROL_0_ind        = 0x5817;
+        public const ushort PULSE_ACTION_EXPANSION_CONTROL_1_ind        = 0x5818;
+        public const ushort PULSE_ACTION_EXPANSION_CONTROL_2_ind        = 0x5819;
+        public const ushort PULSE_ACTION_EXPANSION_CONTROL_3_ind        = 0x581A;
         /// <summary>
         /// This follows directly after the last pulse action, 0x581A. A new pulse action added to
         /// this block must not take 0x581B.
         /// </summary>
-        public const ushort TIMEOUT_PSU_RETRANS                         = (ushort)0x581B;
+        public const ushort TIMEOUT_PSU_RETRANS                         = 0x581B;
         /// <summary>
         /// RSBITn has the value 1 &lt;&lt; n. Bits 0..7 fit a byte and are typed byte. Bits 8..15
         /// are typed ushort, so combining a high bit with a low bit gives a ushort, not a byte.
