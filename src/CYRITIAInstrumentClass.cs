@@ -104,14 +104,14 @@ namespace ALVOVIK.CYRITIAInstrument
         public MailHandlerDef InstallMailHandler(byte instance, MailEventHandler handler, CyritiaPrimitiveType primitive)
         {
             //Wrap the call to the managed function into the unmanaged type definition
-            MailHandlerDef wrapper = (i, ptr, usint) =>
+            MailHandlerDef wrapper = (mailInstance, mailPtr, mailLength) =>
             {
                 //Marshal main pointer to mailtype
                 CyritiaMailType mail = (CyritiaMailType)
-                    Marshal.PtrToStructure(ptr, typeof(CyritiaMailType));
+                    Marshal.PtrToStructure(mailPtr, typeof(CyritiaMailType));
                 
                 //Invoke managed handler
-                handler(i, mail, usint);
+                handler(mailInstance, mail, mailLength);
             };
 
             //Install the wrapped delegate
@@ -146,8 +146,7 @@ namespace ALVOVIK.CYRITIAInstrument
             // to a stack local and is valid only for the duration of the call, which is why the
             // method is unsafe.
             byte result = 0;
-            byte* handle = &result;
-            CyritiaIntf_ErrorType err = Externs.CyritiaIntf_Init(handle, instanceName, PortServerName, UartComPort, maxBlockTime);
+            CyritiaIntf_ErrorType err = Externs.CyritiaIntf_Init(&result, instanceName, PortServerName, UartComPort, maxBlockTime);
 
             // Any non-zero error code throws. In that case _instNoHandle keeps its earlier value,
             // 0 if Init never succeeded, and the instance calls below keep passing that value.
