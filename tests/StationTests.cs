@@ -61,7 +61,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             return Ok(c.GetVersion_Blocking(CYRITIA_FIRMWARE_TARGET)).VersionInfo.VersionNo;
         }
 
-        // ---- Job 14: start-up and identity ----
+        // ---- Start-up and identity ----
 
         [Fact]
         public void Init_MarksTheStationInitializedInGetStatus()
@@ -100,7 +100,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal("V" + text, Ascii(infoMail.VersionLabel.Text));
         }
 
-        // ---- Job 15: ADC ----
+        // ---- ADC ----
 
         [Fact]
         public void GetAdc_ReturnsTheReadingOfItsConfigAndSetAdc0RouteIsTaken()
@@ -118,7 +118,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Mail<CyritiaSetAdc0RouteCfmType>(open, CYRITIA_SET_ADC0_ROUTE_CFM, () => c.SendSetAdc0RouteReq(false));
         }
 
-        // ---- Job 16: audio measurement ----
+        // ---- Audio measurement ----
 
         [Fact]
         public void GetAudiolvlAndGetDistortion_ReturnTheReadingOfTheirInput()
@@ -140,7 +140,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(0, c.GetDistortion_Blocking(CYRITIA_AUDIO_INPUT_DIFF, 0, thd).Distortion);
         }
 
-        // ---- Job 17: signal sources ----
+        // ---- Signal sources ----
 
         [Fact]
         public void SignalSources_KeepTheDacAndPwmSettingsAndTakeTheAudioGenerator()
@@ -164,7 +164,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal((40, 2000u), (pwm.Ratio, pwm.Frequency));
         }
 
-        // ---- Job 18: interrupt inputs ----
+        // ---- Interrupt inputs ----
 
         [Fact]
         public void InterruptInputs_ReturnTheirReadingsAndTakeTheSenseMode()
@@ -189,7 +189,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
                 CYRITIA_INTERRUPT_NO_MICRO_SW, CyritiaInterruptSenseModeType.CYRITIA_INT_SENSEMODE_RISING, 0));
         }
 
-        // ---- Job 19: RF switch ----
+        // ---- RF switch ----
 
         [Fact]
         public void RfSwitch_KeepsItsSetting()
@@ -202,7 +202,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(0x1234, Ok(c.GetRfSwitch_Blocking()).Setting);
         }
 
-        // ---- Job 20: relays ----
+        // ---- Relays ----
 
         [Fact]
         public void Relays_KeepTheirStatesSingleAndByMask()
@@ -224,7 +224,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(0x40, (byte)Ok(c.GetRelays_Blocking((CyritiaRelayNoType)0xFF)).Values);
         }
 
-        // ---- Job 21: digital outputs ----
+        // ---- Digital outputs ----
 
         [Fact]
         public void Outputs_KeepTheirModesSingleAndByMask()
@@ -245,7 +245,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
                 () => c.SendGetOutputsReq(CYRITIA_OUTPUTMASK_ALL)).Values);
         }
 
-        // ---- Job 22: digital inputs and their monitor ----
+        // ---- Digital inputs and their monitor ----
 
         [Fact]
         public void Inputs_ReturnTheirReadingsAndTheMonitorKeepsItsSettings()
@@ -275,7 +275,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal((CYRITIA_STATE_CHANGE_ACTIVATED, 0, 7), (monitor.StateChangeMode, monitor.ActiveLow, monitor.DebounceTime));
         }
 
-        // ---- Job 23: magnet clamp and air valve ----
+        // ---- Magnet clamp and air valve ----
 
         [Fact]
         public void MagnetAndAirvalve_KeepTheirStates()
@@ -293,7 +293,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(0, Mail<CyritiaGetAirvalveCfmType>(open, CYRITIA_GET_AIRVALVE_CFM, () => c.SendGetAirvalveReq()).Active);
         }
 
-        // ---- Job 24: front LEDs (LED n is mask bit 1 + n) ----
+        // ---- Front LEDs (LED n is mask bit 1 + n) ----
 
         [Fact]
         public void FrontLeds_KeepTheirStatesSingleAndByMask()
@@ -316,7 +316,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(0x06, c.GetFrontLeds_Blocking(all).State);
         }
 
-        // ---- Job 25: fixture controls (control n is mask bit 4 + n) ----
+        // ---- Fixture controls (control n is mask bit 4 + n) ----
 
         [Fact]
         public void FixtureControls_KeepTheirStatesSingleAndByMask()
@@ -341,7 +341,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(mask0 | mask2, c.GetFixtureControls_Blocking(all).State);
         }
 
-        // ---- Job 26: USB relays and the UUT serial link ----
+        // ---- USB relays and the UUT serial link ----
 
         [Fact]
         public void UsbControlAndUutSercom_KeepTheirSettings()
@@ -363,7 +363,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(normal, Ok(c.GetUutSercom_Blocking()).Mode);
         }
 
-        // ---- Job 27: power supply ----
+        // ---- Power supply ----
 
         [Fact]
         public void PowerSupply_KeepsSwitchSelectionAndVoltage()
@@ -420,7 +420,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(1, c.GetPsuSwitch_Blocking().SupplyOn);
         }
 
-        // ---- Job 28: pulse module ----
+        // ---- Pulse module ----
 
         [Fact]
         public void Pulse_KeepsModesAndPatterns()
@@ -443,7 +443,7 @@ namespace ALVOVIK.CYRITIAInstrument.Tests
             Assert.Equal(second, Ok(c.GetPulsePattern_Blocking(CYRITIA_PULSEMODE_USER_DEFINED_3)).Pattern);
         }
 
-        // ---- Error paths and fixes ----
+        // ---- Error paths, reset and record layouts ----
 
         [Fact]
         public void SelectorPastItsCount_AnswersRangeError()
